@@ -1,0 +1,25 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class timerScript : MonoBehaviour
+{
+    public Text timerText;
+    private float start;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        // Elapsed time counts from this object's Start.
+        start = Time.time;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        float i = Time.time - start;
+        // Whole minutes, then seconds modulo 60: 75.5 shows 1:15.500.
+        string secs = ((int)i / 60).ToString();
+        string mils = (i % 60).ToString("f3");
+        timerText.text = secs + ":" + mils;
+    }
+}
