@@ -8,7 +8,7 @@ public class CharacterController : MonoBehaviour
     }
 
     public float speed = 2.0f;
-    public float sprintSpeed = 1.0f;
+    public float sprintSpeed = 4.0f;
 
     private float translation;
     private float straffe;

@@ -20,8 +20,8 @@ public class JobTests
     {
         var lines = Run("Vertical=1", "Vertical=1 LeftShift", "Mouse_X=18", "Vertical=1 Horizontal=-1");
         Assert.Contains("at (0.00, 0.00, 1.00)", lines[0]);
-        Assert.Contains("at (0.00, 0.00, 1.50)", lines[1]);
-        Assert.Contains("at (1.00, 0.00, 2.50)", lines[3]);
+        Assert.Contains("at (0.00, 0.00, 3.00)", lines[1]);
+        Assert.Contains("at (1.00, 0.00, 4.00)", lines[3]);
     }
 
     [Fact]
