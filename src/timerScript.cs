@@ -16,10 +16,10 @@ public class timerScript : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        float i = Time.time - start;
+        float elapsed = Time.time - start;
         // Whole minutes, then seconds modulo 60: 75.5 shows 1:15.500.
-        string secs = ((int)i / 60).ToString();
-        string mils = (i % 60).ToString("f3");
-        timerText.text = secs + ":" + mils;
+        string minutes = ((int)elapsed / 60).ToString();
+        string seconds = (elapsed % 60).ToString("f3");
+        timerText.text = minutes + ":" + seconds;
     }
 }
