@@ -21,14 +21,14 @@ public class MouseCamLook : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        var mD = new Vector2(Input.GetAxisRaw("Mouse X"), Input.GetAxisRaw("Mouse Y"));
+        var mouseDelta = new Vector2(Input.GetAxisRaw("Mouse X"), Input.GetAxisRaw("Mouse Y"));
         // Multiplying by smoothing cancels the 1/smoothing lerp factor, so steady input still
         // turns sensitivity times raw delta.
-        mD = Vector2.Scale(mD, new Vector2(sensitivity * smoothing, sensitivity * smoothing));
+        mouseDelta = Vector2.Scale(mouseDelta, new Vector2(sensitivity * smoothing, sensitivity * smoothing));
 
         // Smoothing 2 moves halfway toward the new delta each frame.
-        smoothV.x = Mathf.Lerp(smoothV.x, mD.x, 1f / smoothing);
-        smoothV.y = Mathf.Lerp(smoothV.y, mD.y, 1f / smoothing);
+        smoothV.x = Mathf.Lerp(smoothV.x, mouseDelta.x, 1f / smoothing);
+        smoothV.y = Mathf.Lerp(smoothV.y, mouseDelta.y, 1f / smoothing);
         mouseLook += smoothV;
 
         // Pitch stays on this camera, yaw on the parent.
